@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureDetailsSectionView : UserControl
+    {
+        /// <summary>
+        /// The view's behaviour comes from its XAML and data context.
+        /// </summary>
+        public MeasureDetailsSectionView()
+        {
+            InitializeComponent();
+        }
+    }
+}

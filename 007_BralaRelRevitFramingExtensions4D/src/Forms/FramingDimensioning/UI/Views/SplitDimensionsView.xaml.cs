@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class SplitDimensionsView : UserControl
+    {
+        /// <summary>
+        /// The view's behaviour comes from its XAML and data context.
+        /// </summary>
+        public SplitDimensionsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

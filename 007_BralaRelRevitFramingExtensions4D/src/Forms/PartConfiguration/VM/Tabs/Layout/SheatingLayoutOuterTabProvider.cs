@@ -1,0 +1,25 @@
+using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
+using BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
+namespace BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    // ReSharper disable once InconsistentNaming
+    public class SheatingLayoutOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+
+        public SheatingLayoutOuterTabProvider()
+        {
+            // Shares its tag with the inner sheathing layout tab.
+            TAG = "SheathingLayoutTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/BralaRel.Revit.FramingExtensions4D;component" +
+                            "\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}
