@@ -1,4 +1,3 @@
-using Autodesk.Revit.Creation;
 using Autodesk.Revit.DB;
 using Document = Autodesk.Revit.DB.Document;
 using Element = Autodesk.Revit.DB.Element;

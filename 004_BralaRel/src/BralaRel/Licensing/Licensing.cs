@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml;
 
-using NorreDexEnumFormatting;
-using NorreDexStructLogging;
 using Sp.Agent.Local;
 using Ac.Gui;
 using static Ac.Gui.Forms.ExceptionHandler;

@@ -1,0 +1,9 @@
+namespace BralaRel.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
+
+public class FaceInfo
+{
+}

@@ -1,0 +1,9 @@
+namespace BralaRel.WorkshopDrawings.TextNote.TextNotePossition;
+
+public enum PositionType
+{
+    Top,
+    Bottom,
+    Left,
+    Right
+}

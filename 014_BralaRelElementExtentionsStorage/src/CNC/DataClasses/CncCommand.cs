@@ -1,0 +1,7 @@
+namespace BralaRel.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public enum CncCommand
+    {
+        None
+    }
+}

@@ -1,0 +1,10 @@
+using Autodesk.Revit.DB;
+
+namespace BralaRel.ElementExtentions.StorageClasses
+{
+    public class InsertedElementDataItem
+    {
+        public Element RelatedElement;
+        public Element InsertedElement;
+    }
+}

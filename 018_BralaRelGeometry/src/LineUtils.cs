@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+
+namespace BralaRel.Geometry
+{
+    public static class LineUtils
+    {
+        public const double Tolerance = 1e-9;
+
+        /// <summary>
+        /// Lines are equal when their start points and their end points lie within the tolerance.
+        /// </summary>
+        public static bool AreLinesEqual(Line x, Line y)
+        {
+            return CurveUtils.GetEndPoint(x, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(y, 0), Tolerance)
+                   && CurveUtils.GetEndPoint(x, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(y, 1), Tolerance);
+        }
+    }
+
+    public static class CurveUtils
+    {
+        public static XYZ GetEndPoint(Curve curve, int index)
+        {
+            return curve.GetEndPoint(index);
+        }
+    }
+}

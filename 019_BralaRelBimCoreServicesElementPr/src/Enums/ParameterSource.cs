@@ -1,0 +1,9 @@
+namespace BralaRel.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        BuiltIn,
+        Project,
+        Shared
+    }
+}
