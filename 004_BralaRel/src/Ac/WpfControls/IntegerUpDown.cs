@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Ac.WpfControls
+{
+    public class IntegerUpDown : TextBox
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BralaRel.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BralaRel.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BralaRel.Wpf.Common
+{
+    public class Preload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BralaRel.Wpf.Extensions
+{
+    public class WpfStylesPreload
+    {
+    }
+}

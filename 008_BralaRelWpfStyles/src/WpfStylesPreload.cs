@@ -1,0 +1,6 @@
+namespace BralaRel.Wpf.Styles
+{
+    public class WpfStylesPreload
+    {
+    }
+}
