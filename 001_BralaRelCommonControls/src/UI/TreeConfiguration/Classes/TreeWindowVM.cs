@@ -1,0 +1,27 @@
+using BralaRel.Wpf.Extensions.Base;
+using BralaRel.Wpf.Extensions.ObservableCollections;
+
+namespace BralaRel.CommonControls.UI.TreeConfiguration.Classes
+{
+    /// <summary>
+    /// View model of a settings tree window: the nodes, and saving, saving as and renaming the
+    /// configuration.
+    /// </summary>
+    public abstract class TreeWindowVM : BindableBase
+    {
+        protected TreeWindowVM(object configuration)
+        {
+            Configuration = configuration;
+        }
+
+        public object Configuration { get; }
+
+        public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
+
+        public abstract void SaveConfig();
+
+        public abstract void SaveAsConfig();
+
+        public abstract void RenameConfig();
+    }
+}

@@ -1,0 +1,8 @@
+namespace BralaRel.Repository.Repositories
+{
+    public enum AccessType
+    {
+        Read,
+        Write
+    }
+}
