@@ -58,7 +58,7 @@ public class LocalizationTests : IDisposable
 
         Assert.Equal("Cut opening", CutOpeningMui.GetString("caption"));
         Assert.Equal("Smart browser", SmartBrowserMui.GetString("caption"));
-        Assert.Equal("", SmartBrowserMui.GetString("other"));
+        Assert.Equal("other", SmartBrowserMui.GetString("other"));
         Assert.Equal("[Split]", new LocalizedAttributeSplitExtensions("caption", "d", "[", "]").Description);
         Assert.Equal("d", new LocalizedAttributeSplitExtensions("other", "d").Description);
         Assert.Equal("Extentions", "caption".GetText("d"));

@@ -16,6 +16,17 @@ namespace BralaRel.Geometry
         }
     }
 
+    public static class PointUtils
+    {
+        /// <summary>
+        /// Two points are equal when both are given and lie within the tolerance.
+        /// </summary>
+        public static bool IsTwoPointsEqual(XYZ first, XYZ second)
+        {
+            return first != null && second != null && first.IsAlmostEqualTo(second, LineUtils.Tolerance);
+        }
+    }
+
     public static class CurveUtils
     {
         public static XYZ GetEndPoint(Curve curve, int index)

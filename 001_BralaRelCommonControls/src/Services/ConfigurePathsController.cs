@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
+using BralaRel.Common.DTO;
 using BralaRel.Repository.Repositories;
 
 namespace BralaRel.CommonControls.Services
@@ -80,13 +80,6 @@ namespace BralaRel.CommonControls.Services
                 return false;
             }
         }
-    }
-
-    public class DockSettings
-    {
-        public string ActiveLocation { get; set; }
-
-        public List<string> Configs { get; set; } = new List<string>();
     }
 
     public class DockSettingsProvider

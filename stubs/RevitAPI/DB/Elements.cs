@@ -67,11 +67,69 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; } = Guid.NewGuid().ToString();
         public virtual string Name { get; set; } = "";
         public Category Category { get; set; }
+        public ElementId AssemblyInstanceId { get; set; } = ElementId.InvalidElementId;
+
+        private readonly Dictionary<Guid, ExtensibleStorage.Entity> _entities = new Dictionary<Guid, ExtensibleStorage.Entity>();
+
+        /// <summary>
+        /// The element's data of the schema; not valid when the element has none.
+        /// </summary>
+        public ExtensibleStorage.Entity GetEntity(ExtensibleStorage.Schema schema) =>
+            _entities.TryGetValue(schema.GUID, out var entity) ? entity : new ExtensibleStorage.Entity();
+
+        public void SetEntity(ExtensibleStorage.Entity entity) => _entities[entity.Schema.GUID] = entity;
     }
 
     public class ElementType : Element
     {
         public ElementType(Document document) : base(document)
+        {
+        }
+
+        public string FamilyName { get; set; } = "";
+
+        /// <summary>
+        /// No renderer here: the preview is a blank image of the size asked for.
+        /// </summary>
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) => new System.Drawing.Bitmap(size.Width, size.Height);
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+        public HostObjAttributes(Document document) : base(document)
+        {
+        }
+    }
+
+    public enum WallKind
+    {
+        Basic,
+        Curtain,
+        Stacked
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallType(Document document, WallKind kind) : base(document)
+        {
+            Kind = kind;
+        }
+
+        public WallKind Kind { get; }
+    }
+
+    public enum BuiltInCategory
+    {
+        OST_Assemblies = -2000267
+    }
+
+    public class Reference
+    {
+    }
+
+    public class AssemblyInstance : Element
+    {
+        public AssemblyInstance(Document document) : base(document)
         {
         }
     }

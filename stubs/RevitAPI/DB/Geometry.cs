@@ -7,6 +7,7 @@ namespace Autodesk.Revit.DB
     public class XYZ
     {
         public static readonly XYZ Zero = new XYZ(0, 0, 0);
+        public static readonly XYZ BasisZ = new XYZ(0, 0, 1);
 
         public XYZ(double x, double y, double z)
         {
@@ -37,6 +38,20 @@ namespace Autodesk.Revit.DB
 
         public override string ToString() =>
             string.Format(CultureInfo.InvariantCulture, "({0:0.000000000}, {1:0.000000000}, {2:0.000000000})", X, Y, Z);
+    }
+
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin)
+        {
+            Normal = normal.Normalize();
+            Origin = origin;
+        }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
     }
 
     public abstract class Curve

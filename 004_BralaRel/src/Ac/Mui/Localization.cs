@@ -24,7 +24,8 @@ namespace Ac.Mui
         }
 
         /// <summary>
-        /// The key's text in the language (the current one when null), else the default given, else the key.
+        /// The key's text in the language (the current one when null), else the default given (when not
+        /// empty), else the key.
         /// </summary>
         public static string GetString(Assembly assembly, string key, string defaultValue = null, string language = null,
             bool ignoreCase = false, bool fallbackToDefaultLanguage = false)
@@ -32,7 +33,7 @@ namespace Ac.Mui
             var text = Lookup(assembly, language ?? Language, key, ignoreCase);
             if (text == null && fallbackToDefaultLanguage)
                 text = Lookup(assembly, DefaultLanguage, key, ignoreCase);
-            return text ?? defaultValue ?? key;
+            return text ?? (string.IsNullOrEmpty(defaultValue) ? key : defaultValue);
         }
 
         /// <summary>

@@ -11,5 +11,18 @@ namespace BralaRel.ElementUtils
         {
             return new FilteredElementCollector(doc).OfClass(type).ToElements().ToList();
         }
+
+        public static Element GetElement(Document doc, ElementId id)
+        {
+            return doc.GetElement(id);
+        }
+    }
+
+    public static class ElementExtensions
+    {
+        public static bool IsElementOfCategory(this Element element, BuiltInCategory category)
+        {
+            return element.Category?.Id.IntegerValue == (int)category;
+        }
     }
 }

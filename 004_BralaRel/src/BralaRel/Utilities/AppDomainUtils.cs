@@ -14,6 +14,20 @@ namespace BralaRel.Utilities
             {
                 return AppDomain.CurrentDomain.GetData(key) as string ?? defaultValue;
             }
+
+            public static void SetValue(string key, string value)
+            {
+                AppDomain.CurrentDomain.SetData(key, value);
+            }
+
+            /// <summary>
+            /// True when the host runs the CLT or smart documentation sub-product, which names its
+            /// own folder.
+            /// </summary>
+            public static bool IsWoodFramingCltOrSmartDocumentation()
+            {
+                return !string.IsNullOrEmpty(GetValue("ApplicationData_SubProductA23CLT", ""));
+            }
         }
 
         /// <summary>

@@ -20,7 +20,16 @@ namespace BralaRel.CommonControls.UI.TreeConfiguration.Classes
             set => SetProperty(ref _tabInnerImage, value);
         }
 
+        /// <summary>
+        /// The second picture of the tab, shown while TabOutterImageVisible is set.
+        /// </summary>
+        public string TabOutterImage { get; set; }
+
+        public bool TabOutterImageVisible { get; set; }
+
         public string TabToolTipImage { get; set; }
+
+        public string GroupBoxDisplayName { get; set; }
 
         /// <summary>
         /// The settings the tab edits.

@@ -1,6 +1,5 @@
 using BralaRel.Wpf.Preload;
 using System.Windows;
-using BralaRel.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using System.Windows.Controls;
 
 namespace BralaRel.Revit.FramingExtensions4D.Classes.Library.View

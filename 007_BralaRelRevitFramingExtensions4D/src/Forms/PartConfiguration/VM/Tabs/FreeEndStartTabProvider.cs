@@ -2,7 +2,6 @@
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 using System.Text;
 using System.Windows;
-using BralaRel.Classes.Providers;
 #endregion
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

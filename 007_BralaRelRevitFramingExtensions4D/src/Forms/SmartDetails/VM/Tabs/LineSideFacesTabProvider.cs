@@ -1,5 +1,4 @@
 using System.Windows;
-using BralaRel.CommonControls.Extensions;
 using BralaRel.CommonControls.UI.TreeConfiguration.Classes;
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 using BralaRel.Wpf.Extensions.EventsHandlers.WeakAction;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
-using BralaRel.CommonControls.Extensions;
 using BralaRel.CommonControls.UI.TreeConfiguration.Classes;
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 using BralaRel.Wpf.Extensions.EventsHandlers.WeakAction;

@@ -2,12 +2,10 @@ using System;
 using System.Xml.Serialization;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
-using BralaRel.Revit.FramingExtensions4D.Classes.Loads;
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 using BralaRel.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using Ac.Revit.FramingExtentions4D.Modules.Lists.Model;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels
 {

@@ -1,4 +1,3 @@
-using BralaRel.CommonControls.ColorSelector;
 using BralaRel.Utilities;
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F

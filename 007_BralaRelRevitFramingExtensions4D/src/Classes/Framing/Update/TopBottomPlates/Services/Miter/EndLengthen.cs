@@ -1,5 +1,3 @@
-using BralaRel.CollectionExtensions;
-using BralaRel.GlobalConstants;
 using BralaRel.Revit.Extentions;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
 using Autodesk.Revit.DB;

@@ -1,0 +1,9 @@
+namespace BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    /// <summary>
+    /// The sheathing part configuration the sheathing tabs refresh their pictures from.
+    /// </summary>
+    public class SheathingConfigurationVM
+    {
+    }
+}
