@@ -1,3 +1,4 @@
+using BralaRel.CommonControls.UI;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses;
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 
@@ -47,6 +48,11 @@ namespace BralaRel.Revit.FramingExtensions4D
         /// Shows every node of the settings trees, whatever the configuration hides.
         /// </summary>
         public static bool OPEN_ALL_TREE;
+
+        /// <summary>
+        /// How much of the smart dimensions' settings the user is shown.
+        /// </summary>
+        public static UserProficiencyLevel UserProficiencySmartDimensions = UserProficiencyLevel.Advanced;
     }
 
     public static class GLOBAL_PARAMETERS

@@ -120,11 +120,116 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInCategory
     {
-        OST_Assemblies = -2000267
+        OST_AreaRein,
+        OST_Areas,
+        OST_Assemblies,
+        OST_AudioVisualDevices,
+        OST_CableTray,
+        OST_CableTrayFitting,
+        OST_Casework,
+        OST_Ceilings,
+        OST_Columns,
+        OST_CommunicationDevices,
+        OST_Conduit,
+        OST_ConduitFitting,
+        OST_Coupler,
+        OST_CurtaSystem,
+        OST_CurtainWallMullions,
+        OST_CurtainWallPanels,
+        OST_DataDevices,
+        OST_DetailComponents,
+        OST_Doors,
+        OST_DuctAccessory,
+        OST_DuctCurves,
+        OST_DuctFitting,
+        OST_DuctInsulations,
+        OST_DuctLinings,
+        OST_DuctSystem,
+        OST_DuctTerminal,
+        OST_ElectricalCircuit,
+        OST_ElectricalEquipment,
+        OST_ElectricalFixtures,
+        OST_Entourage,
+        OST_FabricAreas,
+        OST_FabricReinforcement,
+        OST_FabricationContainment,
+        OST_FabricationDuctwork,
+        OST_FabricationHangers,
+        OST_FabricationPipework,
+        OST_FireAlarmDevices,
+        OST_FireProtection,
+        OST_FlexDuctCurves,
+        OST_FlexPipeCurves,
+        OST_Floors,
+        OST_FoodServiceEquipment,
+        OST_Furniture,
+        OST_FurnitureSystems,
+        OST_GenericModel,
+        OST_HVAC_Zones,
+        OST_Hardscape,
+        OST_LightingDevices,
+        OST_LightingFixtures,
+        OST_MEPSpaces,
+        OST_Mass,
+        OST_MechanicalControlDevices,
+        OST_MechanicalEquipment,
+        OST_MedicalEquipment,
+        OST_NurseCallDevices,
+        OST_Parking,
+        OST_Parts,
+        OST_PathRein,
+        OST_PipeAccessory,
+        OST_PipeCurves,
+        OST_PipeFitting,
+        OST_PipeInsulations,
+        OST_PipingSystem,
+        OST_PlaceHolderDucts,
+        OST_PlaceHolderPipes,
+        OST_Planting,
+        OST_PlumbingEquipment,
+        OST_PlumbingFixtures,
+        OST_Ramps,
+        OST_Rebar,
+        OST_Roads,
+        OST_Roofs,
+        OST_Rooms,
+        OST_SecurityDevices,
+        OST_ShaftOpening,
+        OST_Signage,
+        OST_Site,
+        OST_SpecialityEquipment,
+        OST_Sprinklers,
+        OST_Stairs,
+        OST_StairsRailing,
+        OST_StructConnections,
+        OST_StructuralColumns,
+        OST_StructuralFoundation,
+        OST_StructuralFraming,
+        OST_StructuralFramingSystem,
+        OST_StructuralStiffener,
+        OST_StructuralTruss,
+        OST_TelephoneDevices,
+        OST_TemporaryStructure,
+        OST_Topography,
+        OST_VerticalCirculation,
+        OST_Walls,
+        OST_Windows,
+        OST_Wire
     }
 
     public class Reference
     {
+    }
+
+    public class ReferenceArray : List<Reference>
+    {
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(Document document) : base(document)
+        {
+        }
     }
 
     public class AssemblyInstance : Element

@@ -18,7 +18,10 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.VisibilitySettings
 
         private bool _isMainGeomentryFrontEnabled = true;
 
-        public VisibilityVM() { }
+        public VisibilityVM()
+        {
+            PropertyChanged += ApplySettingsRules;
+        }
 
         /// <summary>
         /// Copies only the three side flags. The locked-front flag keeps its default of true, and
@@ -29,6 +32,16 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.VisibilitySettings
             Back = from.Back;
             Front = from.Front;
             Side = from.Side;
+            PropertyChanged += ApplySettingsRules;
+        }
+
+        /// <summary>
+        /// Runs SettingsChangeed on the object that raised the change, so a copy from GetCopy keeps
+        /// the rules for itself.
+        /// </summary>
+        private static void ApplySettingsRules(object sender, PropertyChangedEventArgs e)
+        {
+            ((VisibilityVM)sender).SettingsChangeed(sender, e);
         }
 
         public bool Front

@@ -4,7 +4,6 @@ using BralaRel.Common.UI.ViewInitialization;
 using BralaRel.Common.UI.ViewInitialization.ViewInitiliazers;
 using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.ItemViewModels;
 using BralaRel.Wpf.Preload;
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

@@ -3,7 +3,6 @@ using System.Windows;
 using BralaRel.Common.UI.ViewInitialization;
 using BralaRel.Common.UI.ViewInitialization.ViewInitiliazers;
 using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.ItemViewModels;
 using BralaRel.Wpf.Preload;
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

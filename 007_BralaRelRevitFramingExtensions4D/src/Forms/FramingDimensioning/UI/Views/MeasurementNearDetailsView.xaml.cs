@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.ItemViewModels;
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {
