@@ -120,6 +120,7 @@ public class DimensioningTests
     [Fact]
     public void DimensionConfigurationMainViewModel_LoadsTheSavedConfigurationsAndClosesWithItsResult()
     {
+        FramingPathsTests.ResetHostSettings();
         using var appData = new TempFolder();
         var vm = new DimensionConfigurationMainViewModel();
         vm.Load();
@@ -146,5 +147,6 @@ public class DimensioningTests
         selection.CloseView(false);
         Assert.Equal(new[] { true, false }, results);
         new ConfigurationSettingsMainViewModel().CloseView(true);
+        FramingPathsTests.ResetHostSettings();
     }
 }

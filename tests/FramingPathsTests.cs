@@ -10,12 +10,22 @@ public class FramingPathsTests : System.IDisposable
 {
     private readonly TempFolder _appData = new();
 
-    public void Dispose()
+    public FramingPathsTests() => ResetHostSettings();
+
+    /// <summary>
+    /// Forgets the framing settings the host keeps for the process.
+    /// </summary>
+    public static void ResetHostSettings()
     {
         GLOBAL_PARAMETERS.IsTruss = false;
         GLOBAL_PARAMETERS.CONF_PREFIX = "";
         foreach (var key in new[] { FramingConfigurationPathConfigUtils.FramingToolsFolderKey, "ApplicationData_SubProductA23CLT", "ApplicationData_ToolFolder" })
             ConfigAppDomain.SetValue(key, null);
+    }
+
+    public void Dispose()
+    {
+        ResetHostSettings();
         _appData.Dispose();
     }
 
