@@ -4,7 +4,6 @@ using Sp.Agent;
 
 using System;
 using System.Collections.Generic;
-using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml;
@@ -12,7 +11,6 @@ using System.Xml;
 using Sp.Agent.Local;
 using Ac.Gui;
 using static Ac.Gui.Forms.ExceptionHandler;
-using System.Net.Http;
 
 namespace BralaRel.Licensing
 {
