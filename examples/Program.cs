@@ -27,10 +27,10 @@ namespace BralaRel.Example
         public static void Main()
         {
             var document = new Document();
-            var assemblies = new Category(new ElementId((int)BuiltInCategory.OST_Assemblies), "Assemblies");
+            var assemblies = new Category(new ElementId((int)BuiltInCategory.OST_Assemblies));
             var assembly = new AssemblyInstance(document) { Category = assemblies };
             assembly.SetEntity(new Entity(AssemblyInfo.Schema));
-            var stud = new Element(document) { Category = new Category(new ElementId(1), "Structural Framing"), AssemblyInstanceId = assembly.Id };
+            var stud = new Element(document) { Category = new Category(new ElementId(1)), AssemblyInstanceId = assembly.Id };
 
             Console.WriteLine("Cut Opening settings tree:");
             var configuration = new ConfigurationVM();

@@ -107,8 +107,8 @@ public class FramingPlatesTests
     public void SmartAssemblySelectionFilter_PassesSmartAssembliesAndTheirNestedElementsWhenAllowed()
     {
         var doc = new Document();
-        var assemblies = new Category(new ElementId((int)BuiltInCategory.OST_Assemblies), "Assemblies");
-        var walls = new Category(new ElementId(1), "Walls");
+        var assemblies = new Category(new ElementId((int)BuiltInCategory.OST_Assemblies));
+        var walls = new Category(new ElementId(1));
         var smart = new AssemblyInstance(doc) { Category = assemblies };
         smart.SetEntity(new Entity(AssemblyInfo.Schema));
         var plain = new AssemblyInstance(doc) { Category = assemblies };

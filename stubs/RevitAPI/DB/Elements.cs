@@ -41,14 +41,12 @@ namespace Autodesk.Revit.DB
 
     public class Category
     {
-        public Category(ElementId id, string name)
+        public Category(ElementId id)
         {
             Id = id;
-            Name = name;
         }
 
         public ElementId Id { get; }
-        public string Name { get; }
     }
 
     /// <summary>

@@ -7,16 +7,13 @@ namespace Autodesk.Revit.DB
     public enum FailureProcessingResult
     {
         Continue,
-        ProceedWithCommit,
-        ProceedWithRollBack,
-        WaitForUserInput
+        ProceedWithRollBack
     }
 
     public enum FailureResolutionType
     {
         Default,
-        DeleteElements,
-        UnlockConstraints
+        DeleteElements
     }
 
     public class FailureDefinitionId : IEquatable<FailureDefinitionId>

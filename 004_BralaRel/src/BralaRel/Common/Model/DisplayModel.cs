@@ -15,7 +15,5 @@ namespace BralaRel.Common.Model
         public string Key { get; }
         public string DisplayName { get; }
         public T Value { get; }
-
-        public override string ToString() => DisplayName;
     }
 }
