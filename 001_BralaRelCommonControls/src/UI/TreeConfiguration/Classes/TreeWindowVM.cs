@@ -5,16 +5,13 @@ namespace BralaRel.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
     /// View model of a settings tree window: the nodes, and saving, saving as and renaming the
-    /// configuration.
+    /// configuration. The derived view model holds the configuration it is built from.
     /// </summary>
     public abstract class TreeWindowVM : BindableBase
     {
         protected TreeWindowVM(object configuration)
         {
-            Configuration = configuration;
         }
-
-        public object Configuration { get; }
 
         public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
 
