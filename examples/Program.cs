@@ -11,6 +11,7 @@ using BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig;
 using BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig.ConfigClassesVM;
 using BralaRel.ElementExtentions;
 using BralaRel.Licensing;
+using BralaRel.Revit.FramingExtensions4D;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses;
 using BralaRel.Revit.FramingExtensions4D.Classes.WorkShop.ExtendedData;
 using BralaRel.Revit.FramingExtensions4D.Forms;
@@ -52,6 +53,7 @@ namespace BralaRel.Example
             tree.SaveConfig();
 
             Console.WriteLine("Framing settings tree for a floor:");
+            GLOBAL_STATE.FrameHostType = FrameHostType.FloorFrame;
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
             foreach (var node in new[] { floor.CommonSettings, floor.WallFraming, floor.WindowFraming, floor.DoorFraming, floor.Ridge, floor.Nogging })
                 Console.WriteLine("  " + node.DisplayName + (node.IsVisible ? "" : " (hidden)"));

@@ -108,7 +108,7 @@ public class DimensioningTests
     {
         var names = new[] { DimensionElementsInViewPosition.Front, DimensionElementsInViewPosition.Back, DimensionElementsInViewPosition.Sides, (DimensionElementsInViewPosition)9 }
             .Select(p => new DimensionSideAndJoinBetweenItem { Position = p }.Name);
-        Assert.Equal(new[] { "labelFrontElementsInView", "labelBackElementsInView", "labelSideElementsInView", "9" }, names);
+        Assert.Equal(new[] { "Front elements in view", "Back elements in view", "Side elements in view", "9" }, names);
 
         var item = new DimensionSideAndJoinBetweenItem();
         var changed = new List<string>();

@@ -122,7 +122,7 @@ public class FramingConfigurationTests
         items.DeleteCommand.CanExecuteChanged += (_, _) => canDeleteChanged++;
 
         items.NewCommand.Execute(null);
-        Assert.Equal(("", "globalCaptionCompanyCatalogName", "buttonBrowse"),
+        Assert.Equal(("", "Company Catalog Name", "Browse"),
             (items.Items[0].Item, items.Items[0].DisplayColumnCaption, items.Items[0].SelectColumnCaption));
         items.SelectedItem = items.Items[0];
         Assert.Equal(1, canDeleteChanged);

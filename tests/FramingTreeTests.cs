@@ -31,7 +31,8 @@ public class FramingTreeTests : System.IDisposable
         GLOBAL_STATE.FrameHostType = FrameHostType.FloorFrame;
         var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
         Assert.Equal((FrameHostType.FloorFrame, ConfigurationType.Wood), (floor.Ft, floor.Ct));
-        Assert.Equal("Floor globalCaptionFraming", floor.WallFraming.DisplayName);
+        Assert.Equal("Floor Framing", floor.WallFraming.DisplayName);
+        Assert.Equal(("Common Settings", "Window Framing", "Ridge Stud"), (floor.CommonSettings.DisplayName, floor.WindowFraming.DisplayName, floor.Ridge.DisplayName));
         Assert.EndsWith("Tree\\FloorFrame\\Noging.png", floor.Nogging.ResourceImage);
         Assert.Equal("FloorOpeningFrame", floor.WallFraming.PreviewResourceImage);
         Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
@@ -39,7 +40,7 @@ public class FramingTreeTests : System.IDisposable
 
         GLOBAL_STATE.FrameHostType = FrameHostType.RoofFrame;
         var roof = new TreeNodesInfoVM(FrameHostType.RoofFrame, StructuralMaterialType.Steel);
-        Assert.Equal("globalCaptionStudTopBottomPlateTreeNodeTextRoof", roof.WallFraming.DisplayName);
+        Assert.Equal("Stud, Top and Bottom Plate", roof.WallFraming.DisplayName);
         Assert.EndsWith("Tree\\RoofFrame\\ContinuousNoging.png", roof.Nogging2.ResourceImage);
         Assert.Equal("Bridging", roof.Nogging.PreviewResourceImage);
         Assert.Equal("RoofWallFrame", roof.CommonSettings.PreviewResourceImage);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,18 +16,19 @@ using Xunit;
 public class LocalizationTests : IDisposable
 {
     private readonly string _languages = Path.Combine(Path.GetDirectoryName(typeof(LocalizationTests).Assembly.Location), "Languages");
+    private readonly List<string> _tables = new List<string>();
 
     private void WriteTable(string language, Assembly assembly, params string[] lines)
     {
         Directory.CreateDirectory(Path.Combine(_languages, language));
-        File.WriteAllLines(Path.Combine(_languages, language, assembly.GetName().Name + ".txt"), lines);
+        _tables.Add(Path.Combine(_languages, language, assembly.GetName().Name + ".txt"));
+        File.WriteAllLines(_tables[_tables.Count - 1], lines);
     }
 
     public void Dispose()
     {
         Localization.Language = "en";
-        if (Directory.Exists(_languages))
-            Directory.Delete(_languages, true);
+        _tables.ForEach(File.Delete);
     }
 
     [Fact]
@@ -85,9 +87,11 @@ public class LocalizationTests : IDisposable
         WriteTable("en", typeof(SmartBrowserMui).Assembly, "form=Browser", "okButton=OK");
         var ok = new Button { Name = "okButton", Text = "ok" };
         var cancel = new Button { Name = "cancelButton", Text = "Cancel" };
+        var name = new TextBox { Name = "nameTextBox" };
         var panel = new Panel { Name = "panel" };
         panel.Controls.Add(ok);
         panel.Controls.Add(cancel);
+        panel.Controls.Add(name);
         var form = new Form { Name = "form", Text = "form" };
         form.Controls.Add(panel);
 
@@ -96,5 +100,7 @@ public class LocalizationTests : IDisposable
         Assert.Equal("Browser", form.Text);
         Assert.Equal("OK", ok.Text);
         Assert.Equal("Cancel", cancel.Text);
+        Assert.Equal("", name.Text);
+        Assert.Equal("", panel.Text);
     }
 }

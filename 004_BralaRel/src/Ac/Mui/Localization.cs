@@ -49,7 +49,7 @@ namespace Ac.Mui
         private static void SetControlsText(Assembly assembly, Control control)
         {
             if (!string.IsNullOrEmpty(control.Name))
-                control.Text = GetString(assembly, control.Name, control.Text);
+                control.Text = Lookup(assembly, Language, control.Name, false) ?? control.Text;
             foreach (Control child in control.Controls)
                 SetControlsText(assembly, child);
         }
