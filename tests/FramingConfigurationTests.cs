@@ -1,8 +1,8 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using BralaRel.CommonControls.UI.TreeConfiguration.Classes;
+using BralaRel.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using BralaRel.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
@@ -15,13 +15,15 @@ using BralaRel.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 using BralaRel.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using BralaRel.Revit.FramingExtensions4D.TrussRT.TrussMemberMark;
 using BralaRel.Wpf.Extensions.EventsHandlers.WeakAction;
+using BralaRel.Wpf.Extensions.ObservableCollections;
 using Xunit;
 
 public class FramingConfigurationTests
 {
     private class TabOwner
     {
-        public List<TreeViewTabProviderWithAddRemove> Tabs { get; } = new();
+        public TreeViewNodeProvider Node { get; } = new("Node", new ObservableCollectionEx<ITreeViewTabProvider>(), "Node");
+        public ObservableCollectionEx<ITreeViewTabProvider> Tabs => Node.TabsProvider;
         public bool CanRemove { get; set; } = true;
         public void Add(TreeViewTabProviderWithAddRemove tab) => Tabs.Add(tab);
         public void Remove(TreeViewTabProviderWithAddRemove tab) => Tabs.Remove(tab);
@@ -40,15 +42,21 @@ public class FramingConfigurationTests
         Assert.Equal(("Nailing", owner), (tab.TAG, tab.Data));
         Assert.EndsWith("SidingNailing_Tab_2D.png", tab.TabInnerImage);
 
+        var sibling = AddRemoveConfigurationTabBuilder.InitNew().Build();
+        owner.Tabs.Add(sibling);
+        var announced = 0;
+        sibling.AddTabCommand.CanExecuteChanged += (_, _) => announced++;
+        sibling.RemoveTabCommand.CanExecuteChanged += (_, _) => announced++;
         tab.AddTabCommand.Execute(null);
-        Assert.Equal(new[] { tab }, owner.Tabs);
+        Assert.Equal(new ITreeViewTabProvider[] { sibling, tab }, owner.Tabs);
         tab.RemoveTabCommand.Execute(null);
-        Assert.Empty(owner.Tabs);
-        Assert.False(AddRemoveConfigurationTabBuilder.InitNew().Build().AddTabCommand.CanExecute(null));
+        Assert.Equal(new ITreeViewTabProvider[] { sibling }, owner.Tabs);
+        Assert.Equal(4, announced);
+        Assert.False(sibling.AddTabCommand.CanExecute(null));
 
         var smart = new PointSideFacesTab(new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Add),
             new WeakAction<TreeViewTabProviderWithAddRemove>(owner.Remove), new WeakFunc<bool>(owner.CanAdd), new WeakFunc<bool>(owner.CanRemoveTab));
-        owner.Tabs.AddRange(new[] { smart, smart });
+        owner.Tabs.Add(smart);
         Assert.True(smart.AddTabCommand.CanExecute(null));
         smart.AddTabCommand.Execute(null);
         Assert.False(smart.AddTabCommand.CanExecute(null));

@@ -68,8 +68,8 @@ namespace GongSolutions.Wpf.DragDrop
             var target = ItemAt(control, e.OriginalSource as DependencyObject);
             if (dragged == null || target == dragged || !items.Contains(dragged))
                 return;
+            var index = target == null ? items.Count - 1 : items.IndexOf(target);
             items.Remove(dragged);
-            var index = target == null ? items.Count : items.IndexOf(target);
             items.Insert(index, dragged);
         }
     }

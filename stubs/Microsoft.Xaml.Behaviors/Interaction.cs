@@ -14,8 +14,9 @@ namespace Microsoft.Xaml.Behaviors
 {
     public static class Interaction
     {
+        // Registered under a name other than the XAML one, so the XAML loader goes through GetTriggers.
         public static readonly DependencyProperty TriggersProperty = DependencyProperty.RegisterAttached(
-            "Triggers", typeof(TriggerCollection), typeof(Interaction));
+            "InteractionTriggers", typeof(TriggerCollection), typeof(Interaction));
 
         public static TriggerCollection GetTriggers(DependencyObject element)
         {

@@ -1,10 +1,12 @@
+using System.Linq;
 using BralaRel.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using BralaRel.Wpf.Extensions.ObservableCollections;
 
 namespace BralaRel.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
-    /// A node of the settings tree with its tabs.
+    /// A node of the settings tree with its tabs. After a tab is added or removed, the add and remove
+    /// commands of every tab of the node announce the change.
     /// </summary>
     public class TreeViewNodeProvider
     {
@@ -13,6 +15,14 @@ namespace BralaRel.CommonControls.UI.TreeConfiguration.Classes
             DisplayName = displayName;
             TabsProvider = tabsProvider;
             TAG = tag;
+            tabsProvider.CollectionChanged += (_, _) =>
+            {
+                foreach (var tab in tabsProvider.OfType<TreeViewTabProviderWithAddRemove>())
+                {
+                    tab.AddTabCommand.OnCanExecuteChanged();
+                    tab.RemoveTabCommand.OnCanExecuteChanged();
+                }
+            };
         }
 
         public string DisplayName { get; }
