@@ -48,11 +48,13 @@ public class DimensioningTests
             Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 0, 2)),
             Line.CreateBound(new XYZ(1, 0, 3), new XYZ(1, 0, -3)),
             Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 0)),
+            Line.CreateBound(new XYZ(0, 0, 0), new XYZ(-0.5e-9, 1, 0)),
+            Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1.1e-9, -1, 0)),
         };
 
         var groups = lines.GroupBy(l => l, new ParallelLinesDirectionEqualityComparer()).Select(g => g.Count());
 
-        Assert.Equal(new[] { 2, 2, 1 }, groups);
+        Assert.Equal(new[] { 2, 2, 1, 2 }, groups);
     }
 
     [Fact]
@@ -72,9 +74,11 @@ public class DimensioningTests
         Assert.False(vm.OkCommand.CanExecute(null));
         vm.Value = " ";
         Assert.False(vm.OkCommand.CanExecute(null));
+        vm.Value = "con.xml";
+        Assert.False(vm.OkCommand.CanExecute(null));
         vm.Value = "Config 2";
         Assert.True(vm.OkCommand.CanExecute(null));
-        Assert.Equal(4, changes);
+        Assert.Equal(5, changes);
 
         vm.OkCommand.Execute(null);
         Assert.True(closed);
@@ -83,9 +87,12 @@ public class DimensioningTests
     [Fact]
     public void VisibilityVM_SideOrBackForcesFrontAndLocksIt_AndCopiesKeepTheRule()
     {
-        var visibility = new VisibilityVM { Side = false };
-        Assert.False(visibility.IsMainGeomentryFrontReadOnly);
-        visibility.Front = false;
+        var visibility = new VisibilityVM { Front = false, Side = false };
+        Assert.Equal((false, false), (visibility.Front, visibility.IsMainGeomentryFrontReadOnly));
+        var serializer = new XmlSerializer(typeof(VisibilityVM));
+        var xml = new StringWriter();
+        serializer.Serialize(xml, visibility);
+        Assert.False(((VisibilityVM)serializer.Deserialize(new StringReader(xml.ToString()))).Front);
         visibility.Back = true;
         Assert.True(visibility.Front);
         Assert.True(visibility.IsMainGeomentryFrontReadOnly);
@@ -143,9 +150,10 @@ public class DimensioningTests
         vm.Close += results.Add;
         var selection = new ConfigurationSelectionMainViewModel();
         selection.Close += results.Add;
-        vm.CloseView(true);
+        vm.OkCommand.Execute(null);
         selection.CloseView(false);
-        Assert.Equal(new[] { true, false }, results);
+        vm.CancelCommand.Execute(null);
+        Assert.Equal(new[] { true, false, false }, results);
         new ConfigurationSettingsMainViewModel().CloseView(true);
         FramingPathsTests.ResetHostSettings();
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
@@ -10,7 +9,6 @@ namespace BralaRel.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality
     public class ParallelVectorEqualityComparer : IEqualityComparer<XYZ>
     {
         private const double Tolerance = 1e-9;
-        private const int HashDigits = 6;
 
         public bool Equals(XYZ vector1, XYZ vector2)
         {
@@ -18,15 +16,13 @@ namespace BralaRel.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality
         }
 
         /// <summary>
-        /// Hashes the unit vector turned to point the same way for both directions.
+        /// One hash for all vectors: parallel within a tolerance is no partition of directions, so
+        /// any hash that tells directions apart splits some pair that Equals calls parallel.
+        /// Grouping then compares each vector with the few directions found so far.
         /// </summary>
         public int GetHashCode(XYZ vector)
         {
-            var unit = vector.Normalize();
-            var first = Math.Abs(unit.X) > Tolerance ? unit.X : Math.Abs(unit.Y) > Tolerance ? unit.Y : unit.Z;
-            if (first < 0)
-                unit = unit * -1;
-            return (Math.Round(unit.X, HashDigits) + 0.0, Math.Round(unit.Y, HashDigits) + 0.0, Math.Round(unit.Z, HashDigits) + 0.0).GetHashCode();
+            return 0;
         }
     }
 }

@@ -36,12 +36,13 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.VisibilitySettings
         }
 
         /// <summary>
-        /// Runs SettingsChangeed on the object that raised the change, so a copy from GetCopy keeps
-        /// the rules for itself.
+        /// Runs SettingsChangeed on the object that raised a Side or Back change, so a copy from
+        /// GetCopy keeps the rules for itself, and Front comes back as saved or given.
         /// </summary>
         private static void ApplySettingsRules(object sender, PropertyChangedEventArgs e)
         {
-            ((VisibilityVM)sender).SettingsChangeed(sender, e);
+            if (e.PropertyName == nameof(Side) || e.PropertyName == nameof(Back))
+                ((VisibilityVM)sender).SettingsChangeed(sender, e);
         }
 
         public bool Front

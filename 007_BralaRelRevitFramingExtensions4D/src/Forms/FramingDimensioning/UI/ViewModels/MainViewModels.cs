@@ -7,6 +7,7 @@ using Ac.Revit.Framing4D.UI.ViewModels;
 using BralaRel.LoggingUtility;
 using BralaRel.Revit.FramingExtensions4D.Classes.Utils;
 using BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+using BralaRel.Wpf.Extensions.Base;
 
 namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
 {
@@ -33,11 +34,21 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
 
     /// <summary>
     /// View model of the dimensioning configurations window: the configurations saved in the
-    /// dimensioning configurations folder.
+    /// dimensioning configurations folder; OK and Cancel close the window with their result.
     /// </summary>
     public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
     {
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(FrameConfigurationBase));
+
+        public DimensionConfigurationMainViewModel()
+        {
+            OkCommand = new RelayCommand(_ => CloseView(true));
+            CancelCommand = new RelayCommand(_ => CloseView(false));
+        }
+
+        public RelayCommand OkCommand { get; }
+
+        public RelayCommand CancelCommand { get; }
 
         public ObservableCollection<FrameConfigurationBase> Configurations { get; } = new ObservableCollection<FrameConfigurationBase>();
 
