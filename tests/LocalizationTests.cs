@@ -21,8 +21,9 @@ public class LocalizationTests : IDisposable
     private void WriteTable(string language, Assembly assembly, params string[] lines)
     {
         Directory.CreateDirectory(Path.Combine(_languages, language));
-        _tables.Add(Path.Combine(_languages, language, assembly.GetName().Name + ".txt"));
-        File.WriteAllLines(_tables[_tables.Count - 1], lines);
+        var table = Path.Combine(_languages, language, assembly.GetName().Name + ".txt");
+        _tables.Add(table);
+        File.WriteAllLines(table, lines);
     }
 
     public void Dispose()
