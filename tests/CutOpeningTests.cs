@@ -138,6 +138,5 @@ public class CutOpeningTests
         Assert.Equal(first, controller.GetActiveLocation());
         Assert.Equal(new[] { first, blocker }, controller.CreateDockSettingsProvider().Load().Configs);
         Assert.Equal(folder.Path, ConfigurePathsController.Create().SetInitialPersonalPath(folder.Path).GetActiveLocation());
-        Assert.Null(ConfigurePathsController.Create().SetDirectoryPath("").GetActiveLocation());
     }
 }

@@ -8,7 +8,7 @@ namespace BralaRel.CommonControls.Services
 {
     /// <summary>
     /// Keeps the chosen configuration location in a small settings file in the repository directory
-    /// (the initial personal path when no directory is set; with neither, nothing is kept to read).
+    /// (the initial personal path when no directory is set).
     /// </summary>
     public class ConfigurePathsController
     {
@@ -37,7 +37,7 @@ namespace BralaRel.CommonControls.Services
         public DockSettingsProvider CreateDockSettingsProvider()
         {
             var directory = string.IsNullOrEmpty(_directoryPath) ? _initialPersonalPath : _directoryPath;
-            return new DockSettingsProvider(directory == null ? null : Path.Combine(directory, SettingsFileName));
+            return new DockSettingsProvider(Path.Combine(directory, SettingsFileName));
         }
 
         /// <summary>

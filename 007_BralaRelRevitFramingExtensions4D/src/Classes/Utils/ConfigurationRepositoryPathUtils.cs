@@ -49,6 +49,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Utils
             if (returnValue)
             {
                 var path = ConfigurePathsController.Create().SetDirectoryPath(configDirectoryPath)
+                    .SetInitialPersonalPath(initialDefaultPath)
                     .GetActiveLocation();
                 // The Window setting is updated only when the chosen location exists on disk;
                 // otherwise the previous value stays.
