@@ -72,7 +72,7 @@ public class FramingTreeTests : System.IDisposable
         Assert.Equal("LogDoorFraming_King_Studs", log.GetPreviewImage("DoorFraming", StudType.KingStud));
         Assert.Equal("BattenWallFraming_Bottom_Plate_Cut", batten.GetPreviewImage("Bottom_Plate_Cut", StudType.BottomStud));
         Assert.Equal("FloorWallFraming_Bottom_Plate", floor.GetPreviewImage("WallFraming", StudType.BottomStud));
-        Assert.Equal(floor.WindowFraming.PreviewResourceImage, floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
+        Assert.Equal("FloorWindowFraming", floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
         Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("Ridge", StudType.WallEndFEnd));
     }
 

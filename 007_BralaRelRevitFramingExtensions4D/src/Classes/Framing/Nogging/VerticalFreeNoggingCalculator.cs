@@ -46,11 +46,19 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Framing.Nogging
                     if (_frame.VerticalFreeNoggingManager.Settings.Settings is VerticalFreeNogingInfo setting)
                     {
                         var fetchSetting = setting.Settings;
-                        // Turned off so that built-in openings are always part of the fetched
-                        // lines, whatever the stored setting says.
+                        var dontTakeBuildInPlace = fetchSetting.OpeningSettings.DontTakeBuildInPlace;
+                        // Turned off for this fetch so that built-in openings are always part of the
+                        // fetched lines, whatever the stored setting says; the stored value is put back.
                         fetchSetting.OpeningSettings.DontTakeBuildInPlace = false;
-                        result = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document,
-                            null, fetchSetting, true);
+                        try
+                        {
+                            result = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document,
+                                null, fetchSetting, true);
+                        }
+                        finally
+                        {
+                            fetchSetting.OpeningSettings.DontTakeBuildInPlace = dontTakeBuildInPlace;
+                        }
                     }
                 }
             }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Ac.Gui.Forms;
 using BralaRel.CommonControls.Filtering.Implementations.RecursiveFilter.ViewModel;
 using BralaRel.Common.Filtering.Interfaces;
 using BralaRel.Repository.Repositories.Interfaces;
@@ -64,8 +65,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
 
         private void CategoriesForParametersChangedEvent()
         {
-            // Every exception is swallowed, so a failed rebuild leaves the previous filter set as
-            // it was.
+            // A failed rebuild leaves the previous filter set as it was and shows the exception.
             try
             {
                 // The selected item is cast to int and then widened to long for the repository;
@@ -89,8 +89,9 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
                 // replaced, so whatever the setter does happens last.
                 _commonMeasureDetails.HostFilter = _commonMeasureDetails.HostFilter;
             }
-            catch
+            catch (Exception exception)
             {
+                ExceptionHandler.Show(exception);
             }
         }
 

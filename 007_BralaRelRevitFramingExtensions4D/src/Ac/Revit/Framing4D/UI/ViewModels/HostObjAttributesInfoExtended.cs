@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Xml.Serialization;
 using BralaRel.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
+using BralaRel.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 
@@ -53,11 +54,20 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             CurtainWallCenterlineIsInCoreLayer = curtainWallCenterlineIsInCoreLayer;
             FrameHostType = frameHostType;
             // Revit renders a 256 by 256 preview, which is scaled to 32 by 32 for display. With no
-            // preview, PreviewImage stays null.
-            var previewImage = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
+            // preview, PreviewImage stays null. The bitmap and its GDI handle are released once
+            // the preview is copied.
+            using var previewImage = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
             if (previewImage != null)
             {
-                PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(previewImage.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                var hBitmap = previewImage.GetHbitmap();
+                try
+                {
+                    PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    PointBasedTabProvider.DeleteObject(hBitmap);
+                }
             }
         }
     }
