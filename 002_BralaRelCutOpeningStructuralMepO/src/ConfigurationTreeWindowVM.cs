@@ -21,37 +21,37 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
     public class ConfigurationTreeWindowVM : TreeWindowVM
     {
         private IEventAggregator _eventAggregator;
-        private DocumentContainer _docH;
+        private DocumentContainer _documentContainer;
 
         public ConfigurationVM SAS
         {
-            get => _sas;
-            set => _sas = value;
+            get => _configuration;
+            set => _configuration = value;
         }
 
-        private ConfigurationVM _sas = new ConfigurationVM();
+        private ConfigurationVM _configuration = new ConfigurationVM();
 
 
         /// <summary>
-        /// sas and the members read in InitTabs must not be null. That covers MainSettings,
-        /// InsulationSettings and its Ducts, Pipes, CableTrays, Conduits and Beams lists with their
-        /// Insulations, and each per-system config. They are dereferenced without checks, so a null
-        /// one throws here.
+        /// The configuration and the members read in InitTabs must not be null. That covers
+        /// MainSettings, InsulationSettings and its Ducts, Pipes, CableTrays, Conduits and Beams
+        /// lists with their Insulations, and each per-system config. They are dereferenced without
+        /// checks, so a null one throws here.
         /// </summary>
-        public ConfigurationTreeWindowVM(IEventAggregator eventAggregator, DocumentContainer docH, ConfigurationVM sas):base(sas)
+        public ConfigurationTreeWindowVM(IEventAggregator eventAggregator, DocumentContainer documentContainer, ConfigurationVM configuration):base(configuration)
         {
             _eventAggregator =  eventAggregator;
-            _docH = docH;
+            _documentContainer = documentContainer;
 
-            // From here on _sas is the instance passed to the base constructor, and the object
-            // from the field initializer is dropped. Every node and tab Data below is taken from
-            // this instance.
-            _sas = sas;
+            // From here on _configuration is the instance passed to the base constructor, and the
+            // object from the field initializer is dropped. Every node and tab Data below is taken
+            // from this instance.
+            _configuration = configuration;
             // Subscribed before InitTabs runs, so the first refresh at the end of InitTabs and
             // later changes go through the same handler. Only PropertyChanged raised by this
             // ConfigurationVM itself reaches the handler. Edits inside nested settings objects
             // refresh images only if they surface through this event.
-            _sas.PropertyChanged += SettingsChangeed;
+            _configuration.PropertyChanged += SettingsChangeed;
             InitTabs();
         }
 
@@ -63,7 +63,7 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
         {
             var mainSettingsTab = new MainSettingsTab()
             {
-                Data = _sas.MainSettings
+                Data = _configuration.MainSettings
             };
 
             // Tabs enter the collection in the order listed, and SettingsChangeed refreshes them
@@ -82,11 +82,11 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 new TreeViewNodeProvider(mainSettingsCaption, mainSettingsGroupedTabs, "MainSettings");
             mainSettingsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\MainSettings.png";
-            mainSettingsNode.Data = _sas.MainSettings;
+            mainSettingsNode.Data = _configuration.MainSettings;
             // Notification flags are copied as bool values while the tree is built. Later changes
             // to the source flags do not reach the nodes or tabs, because SettingsChangeed does
             // not recompute them.
-            mainSettingsNode.ShowNotificationCircle = _sas.MainSettings.ShowNotificationCircle;
+            mainSettingsNode.ShowNotificationCircle = _configuration.MainSettings.ShowNotificationCircle;
 
             // Nodes are added in this order: main, insulation, rectangular, round and oval ducts,
             // the five pipe kinds, cable trays, conduits, beams. TreeNodes and the refresh pass
@@ -99,19 +99,19 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionDucts", "Ducts"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRectToolTip.png")
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
 
-            insulationRectangularTab.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.ShowNotificationCircle;
+            insulationRectangularTab.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.ShowNotificationCircle;
 
             var insulationRoundTab = new InsulationSettingTab(
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Side\\InsulationConfigRound.png",
                 GetString("globalCaptionPipes", "Pipes"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\InsulationConfigRoundToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
-            insulationRoundTab.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.ShowNotificationCircle;
+            insulationRoundTab.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.ShowNotificationCircle;
 
             var insulationGroupedTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
             {
@@ -124,13 +124,13 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 new TreeViewNodeProvider(insulationSettingsCaption, insulationGroupedTabs, "InsulationSettings");
             insulationSettingsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\InsulationConfig.png";
-            insulationSettingsNode.Data = _sas.InsulationSettings;
+            insulationSettingsNode.Data = _configuration.InsulationSettings;
             // The insulation node is flagged when either the ducts or the pipes insulation list is
             // flagged. Cable tray, conduit and beam insulations have no tab under this node and do
             // not count.
             insulationSettingsNode.ShowNotificationCircle =
-                _sas.InsulationSettings.DuctsInsulations.ShowNotificationCircle ||
-                _sas.InsulationSettings.PipesInsulations.ShowNotificationCircle;
+                _configuration.InsulationSettings.DuctsInsulations.ShowNotificationCircle ||
+                _configuration.InsulationSettings.PipesInsulations.ShowNotificationCircle;
             TreeNodes.Add(insulationSettingsNode);
 
 
@@ -144,23 +144,23 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\RectangularDuctOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
             // True when at least one duct insulation has DuctCurves settings whose Offsets are
             // flagged; an empty Insulations list gives false. The checks short-circuit left to
             // right, so an insulation that returns null for this category, or has null Offsets, is
             // skipped instead of throwing. The getter is called up to three times per item.
-            rectangularDucts.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            rectangularDucts.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).Offsets.ShowNotificationCircle);
 
             var rectangularJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
 
-            rectangularJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            rectangularJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).JoinOpenings.ShowNotificationCircle);
@@ -169,9 +169,9 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var rectangularDuctsInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            rectangularDuctsInterference.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            rectangularDuctsInterference.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.DuctCurves).Interference.ShowNotificationCircle);
@@ -187,11 +187,11 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             var rectangularDuctsNode = new TreeViewNodeProvider(rectangularDuctsCaption, rectangularDuctsGroupedTabs, "RectangularDucts");
             // The node's Data is the per-system config, while its tabs' Data is the shared
             // DuctsInsulations object, so node and tabs point at different objects.
-            rectangularDuctsNode.Data = _sas.RectangularDuctsConfig;
+            rectangularDuctsNode.Data = _configuration.RectangularDuctsConfig;
             // The system node takes its flag from RectangularDuctsConfig, not from the three tabs
             // below it. A flagged tab can therefore sit under an unflagged node, and the reverse.
             // The same holds for every system node below.
-            rectangularDuctsNode.ShowNotificationCircle = _sas.RectangularDuctsConfig.ShowNotificationCircle;
+            rectangularDuctsNode.ShowNotificationCircle = _configuration.RectangularDuctsConfig.ShowNotificationCircle;
             rectangularDuctsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RectangularDucts.png";
             TreeNodes.Add(rectangularDuctsNode);
@@ -206,9 +206,9 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\RoundDuctOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            roundDuctsFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            roundDuctsFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).Offsets.ShowNotificationCircle);
@@ -216,9 +216,9 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var roundDuctsJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            roundDuctsJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            roundDuctsJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).JoinOpenings.ShowNotificationCircle);
@@ -226,9 +226,9 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var roundDuctsInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            roundDuctsInterference.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            roundDuctsInterference.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexDuctCurves).Interference.ShowNotificationCircle);
@@ -242,8 +242,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var roundDuctsCaption = GetString("globalCaptionRoundDucts", "Round Ducts");
             var roundDuctsNode = new TreeViewNodeProvider(roundDuctsCaption, roundDuctsGroupedTabs, "RoundDucts");
-            roundDuctsNode.Data = _sas.RoundDuctsConfig;
-            roundDuctsNode.ShowNotificationCircle = _sas.RoundDuctsConfig.ShowNotificationCircle;
+            roundDuctsNode.Data = _configuration.RoundDuctsConfig;
+            roundDuctsNode.ShowNotificationCircle = _configuration.RoundDuctsConfig.ShowNotificationCircle;
 
             roundDuctsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\RoundDucts.png";
@@ -258,27 +258,27 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\OvalDuctOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
 
-            ovalDuctsFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            ovalDuctsFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).Offsets.ShowNotificationCircle);
             var ovalDuctsJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            ovalDuctsJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            ovalDuctsJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).JoinOpenings.ShowNotificationCircle);
 
             var ovalDuctsInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.DuctsInsulations
+                Data = _configuration.InsulationSettings.DuctsInsulations
             };
-            ovalDuctsInterference.ShowNotificationCircle = _sas.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
+            ovalDuctsInterference.ShowNotificationCircle = _configuration.InsulationSettings.DuctsInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.OvalDuctCurves).Interference.ShowNotificationCircle);
@@ -292,8 +292,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             };
             var ovalDuctsCaption = GetString("globalCaptionOvalDucts", "Oval Ducts");
             var ovalDuctsNode = new TreeViewNodeProvider(ovalDuctsCaption, ovalDuctsGroupedTabs, "OvalDucts");
-            ovalDuctsNode.Data = _sas.OvalDuctsConfig;
-            ovalDuctsNode.ShowNotificationCircle = _sas.OvalDuctsConfig.ShowNotificationCircle;
+            ovalDuctsNode.Data = _configuration.OvalDuctsConfig;
+            ovalDuctsNode.ShowNotificationCircle = _configuration.OvalDuctsConfig.ShowNotificationCircle;
 
             ovalDuctsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\OvalDuct.png";
@@ -311,28 +311,28 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesFireProtectionFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesFireProtectionFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).Offsets.ShowNotificationCircle);
 
             var pipesFireProtectionJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
-            pipesFireProtectionJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesFireProtectionJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).JoinOpenings.ShowNotificationCircle);
 
             var pipesFireProtectionInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
-            pipesFireProtectionInterference.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesFireProtectionInterference.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeFireProtection).Interference.ShowNotificationCircle);
@@ -346,8 +346,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var pipesFireProtectionCaption = GetString("globalCaptionPipesFireProtection", "Pipes: Fire Protection");
             var pipesFireProtectionNode = new TreeViewNodeProvider(pipesFireProtectionCaption, pipesFireProtectionGroupedTabs,  "PipesFireProtection");
-            pipesFireProtectionNode.Data = _sas.PipesFireProtectionConfig;
-            pipesFireProtectionNode.ShowNotificationCircle = _sas.PipesFireProtectionConfig.ShowNotificationCircle;
+            pipesFireProtectionNode.Data = _configuration.PipesFireProtectionConfig;
+            pipesFireProtectionNode.ShowNotificationCircle = _configuration.PipesFireProtectionConfig.ShowNotificationCircle;
 
             pipesFireProtectionNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png";
@@ -361,20 +361,20 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
             
-            pipesPlumbingFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesPlumbingFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).Offsets.ShowNotificationCircle);
 
             var pipesPlumbingJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesPlumbingJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesPlumbingJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).JoinOpenings.ShowNotificationCircle);
@@ -382,10 +382,10 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var pipesPlumbingInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesPlumbingInterference.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesPlumbingInterference.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipePlumbing).Interference.ShowNotificationCircle);
@@ -400,8 +400,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             var pipesPlumbingCaption = GetString("globalCaptionPipesPlumbing", "Pipes: Plumbing");
             var pipesPlumbingNode =
                 new TreeViewNodeProvider(pipesPlumbingCaption, pipesPlumbingGroupedTabs, "PipesPlumbing");
-            pipesPlumbingNode.Data = _sas.PipesPlumbingConfig;
-            pipesPlumbingNode.ShowNotificationCircle = _sas.PipesPlumbingConfig.ShowNotificationCircle;
+            pipesPlumbingNode.Data = _configuration.PipesPlumbingConfig;
+            pipesPlumbingNode.ShowNotificationCircle = _configuration.PipesPlumbingConfig.ShowNotificationCircle;
             pipesPlumbingNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png";
             TreeNodes.Add(pipesPlumbingNode);
@@ -414,31 +414,31 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
             
             // The sanitary node is tied to PipeCurves.
-            pipesSanitaryFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesSanitaryFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).Offsets.ShowNotificationCircle);
 
             var pipesSanitaryJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesSanitaryJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesSanitaryJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).JoinOpenings.ShowNotificationCircle);
 
             var pipesSanitaryInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesSanitaryInterference.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesSanitaryInterference.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeCurves).Interference.ShowNotificationCircle);
@@ -453,8 +453,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
             var pipesSanitaryCaption = GetString("globalCaptionPipesSanitary", "Pipes: Sanitary");
             var pipesSanitaryNode =
                 new TreeViewNodeProvider(pipesSanitaryCaption, pipesSanitaryGroupedTabs, "PipesSanitary");
-            pipesSanitaryNode.Data = _sas.PipesSanitaryConfig;
-            pipesSanitaryNode.ShowNotificationCircle = _sas.PipesSanitaryConfig.ShowNotificationCircle;
+            pipesSanitaryNode.Data = _configuration.PipesSanitaryConfig;
+            pipesSanitaryNode.ShowNotificationCircle = _configuration.PipesSanitaryConfig.ShowNotificationCircle;
             pipesSanitaryNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png";
             TreeNodes.Add(pipesSanitaryNode);
@@ -467,31 +467,31 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
             
             // The hydronic node is tied to PipeSegments.
-            pipesHydronicFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesHydronicFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).Offsets != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).Offsets.ShowNotificationCircle);
 
             var pipesHydronicJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesHydronicJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesHydronicJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).JoinOpenings.ShowNotificationCircle);
 
             var pipesHydronicInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesHydronicInterference.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesHydronicInterference.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.PipeSegments).Interference.ShowNotificationCircle);
@@ -505,8 +505,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var pipesHydronicCaption = GetString("globalCaptionPipesHydronic", "Pipes: Hydronic");
             var pipesHydronicNode = new TreeViewNodeProvider(pipesHydronicCaption, pipesHydronicGroupedTabs, "PipesHydronic");
-            pipesHydronicNode.Data = _sas.PipesHydronicConfig;
-            pipesHydronicNode.ShowNotificationCircle = _sas.PipesHydronicConfig.ShowNotificationCircle;
+            pipesHydronicNode.Data = _configuration.PipesHydronicConfig;
+            pipesHydronicNode.ShowNotificationCircle = _configuration.PipesHydronicConfig.ShowNotificationCircle;
             pipesHydronicNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png";
             TreeNodes.Add(pipesHydronicNode);
@@ -519,20 +519,20 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\PipeOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
             
             // The other pipes node is tied to FlexPipeCurves.
-            pipesOtherFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesOtherFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).Offsets != null &&  
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).Offsets.ShowNotificationCircle);
 
             var pipesOtherJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
-            pipesOtherJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesOtherJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).JoinOpenings != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).JoinOpenings.ShowNotificationCircle);
@@ -540,10 +540,10 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var pipesOtherInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.PipesInsulations
+                Data = _configuration.InsulationSettings.PipesInsulations
             };
 
-            pipesOtherInterference.ShowNotificationCircle = _sas.InsulationSettings.PipesInsulations.Insulations.Any(x =>
+            pipesOtherInterference.ShowNotificationCircle = _configuration.InsulationSettings.PipesInsulations.Insulations.Any(x =>
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves) != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).Interference != null && 
                 x.GetOffsetJoinInterferenceSettingsVM(ElementCategory.FlexPipeCurves).Interference.ShowNotificationCircle);
@@ -557,8 +557,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var pipesOtherCaption = GetString("globalCaptionPipesOther", "Pipes: Other");
             var pipesOtherNode = new TreeViewNodeProvider(pipesOtherCaption, pipesOtherGroupedTabs, "PipesOther");
-            pipesOtherNode.Data = _sas.PipesOtherConfig;
-            pipesOtherNode.ShowNotificationCircle = _sas.PipesOtherConfig.ShowNotificationCircle;
+            pipesOtherNode.Data = _configuration.PipesOtherConfig;
+            pipesOtherNode.ShowNotificationCircle = _configuration.PipesOtherConfig.ShowNotificationCircle;
             pipesOtherNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Pipes.png";
             TreeNodes.Add(pipesOtherNode);
@@ -573,10 +573,10 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\CableTrayOffsetToolTip.png")
             {
-                Data = _sas.InsulationSettings.CableTraysInsulations
+                Data = _configuration.InsulationSettings.CableTraysInsulations
             };
             
-            cableTraysFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.CableTraysInsulations.Insulations.Any(x => 
+            cableTraysFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.CableTraysInsulations.Insulations.Any(x => 
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Offsets != null && 
                 x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle);
@@ -584,20 +584,20 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var cableTraysJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.CableTraysInsulations
+                Data = _configuration.InsulationSettings.CableTraysInsulations
             };
 
-            cableTraysJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.CableTraysInsulations.Insulations.Any(x =>
+            cableTraysJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.CableTraysInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle);
 
             var cableTraysInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.CableTraysInsulations
+                Data = _configuration.InsulationSettings.CableTraysInsulations
             };
 
-            cableTraysInterference.ShowNotificationCircle = _sas.InsulationSettings.CableTraysInsulations.Insulations.Any(x =>
+            cableTraysInterference.ShowNotificationCircle = _configuration.InsulationSettings.CableTraysInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Interference != null && 
                 x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle);
@@ -612,8 +612,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var cableTraysCaption = GetString("globalCaptionCableTrays", "Cable Trays");
             var cableTraysNode = new TreeViewNodeProvider(cableTraysCaption, cableTraysGroupedTabs, "CableTrays");
-            cableTraysNode.Data = _sas.CableTraysConfig;
-            cableTraysNode.ShowNotificationCircle = _sas.CableTraysConfig.ShowNotificationCircle;
+            cableTraysNode.Data = _configuration.CableTraysConfig;
+            cableTraysNode.ShowNotificationCircle = _configuration.CableTraysConfig.ShowNotificationCircle;
             cableTraysNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\CableTrays.png";
             TreeNodes.Add(cableTraysNode);
@@ -626,29 +626,29 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\ConduitOpeningToolTip.png")
             {
-                Data = _sas.InsulationSettings.ConduitsInsulations
+                Data = _configuration.InsulationSettings.ConduitsInsulations
             };
             
-            conduitsFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
+            conduitsFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Offsets != null && 
                 x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle);
 
             var conduitsJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.ConduitsInsulations
+                Data = _configuration.InsulationSettings.ConduitsInsulations
             };
-            conduitsJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
+            conduitsJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle);
 
             var conduitsInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.ConduitsInsulations
+                Data = _configuration.InsulationSettings.ConduitsInsulations
             };
 
-            conduitsInterference.ShowNotificationCircle = _sas.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
+            conduitsInterference.ShowNotificationCircle = _configuration.InsulationSettings.ConduitsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Interference != null && 
                 x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle);
@@ -662,8 +662,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var conduitsCaption = GetString("globalCaptionConduits", "Conduits");
             var conduitsNode = new TreeViewNodeProvider(conduitsCaption, conduitsGroupedTabs, "Conduits");
-            conduitsNode.Data = _sas.ConduitsConfig;
-            conduitsNode.ShowNotificationCircle = _sas.ConduitsConfig.ShowNotificationCircle;
+            conduitsNode.Data = _configuration.ConduitsConfig;
+            conduitsNode.ShowNotificationCircle = _configuration.ConduitsConfig.ShowNotificationCircle;
             conduitsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Conduits.png";
             TreeNodes.Add(conduitsNode);
@@ -676,28 +676,28 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
                 GetString("globalCaptionCutOffsets", "Cut Offsets"),
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\ToolTips\\CableTrayOffsetToolTip.png")
             {
-                Data = _sas.InsulationSettings.BeamsInsulations
+                Data = _configuration.InsulationSettings.BeamsInsulations
             };
-            beamsFamilyOffset.ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
+            beamsFamilyOffset.ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Offsets != null && 
                 x.OffsetJoinInterferenceSettings.Offsets.ShowNotificationCircle);
 
             var beamsJoinOpenings = new JoinOpeningsTab()
             {
-                Data = _sas.InsulationSettings.BeamsInsulations
+                Data = _configuration.InsulationSettings.BeamsInsulations
             };
-            beamsJoinOpenings.ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
+            beamsJoinOpenings.ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings != null && 
                 x.OffsetJoinInterferenceSettings.JoinOpenings.ShowNotificationCircle);
 
             var beamsInterference = new InterferenceTab()
             {
-                Data = _sas.InsulationSettings.BeamsInsulations
+                Data = _configuration.InsulationSettings.BeamsInsulations
             };
 
-            beamsInterference.ShowNotificationCircle = _sas.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
+            beamsInterference.ShowNotificationCircle = _configuration.InsulationSettings.BeamsInsulations.Insulations.Any(x =>
                 x.OffsetJoinInterferenceSettings != null && 
                 x.OffsetJoinInterferenceSettings.Interference != null && 
                 x.OffsetJoinInterferenceSettings.Interference.ShowNotificationCircle);
@@ -711,8 +711,8 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
 
             var beamsCaption = GetString("globalCaptionBeams", "Beams");
             var beamsNode = new TreeViewNodeProvider(beamsCaption, beamsGroupedTabs, "Beams");
-            beamsNode.Data = _sas.BeamsConfig;
-            beamsNode.ShowNotificationCircle = _sas.BeamsConfig.ShowNotificationCircle;
+            beamsNode.Data = _configuration.BeamsConfig;
+            beamsNode.ShowNotificationCircle = _configuration.BeamsConfig.ShowNotificationCircle;
 
             beamsNode.ImageResourceName =
                 "pack://application:,,,/BralaRel.CutOpening.Structural;component\\MepOpenings\\MepOpeningsConfig\\Resources\\Images\\Tree\\Beams64x64.png";
@@ -809,7 +809,7 @@ namespace BralaRel.CutOpening.Structural.MepOpenings.MepOpeningsConfig
         /// </summary>
         public ConfigurationVM CollectCurrentConfiguration()
         {
-            return _sas;
+            return _configuration;
         }
     }
 }

@@ -14,20 +14,20 @@ namespace BralaRel.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
   /// </summary>
   public class SingleElementMeasurerGeneric : IElementMeasurer<Element>
   {
-    private DocumentContainer _docH;
+    private DocumentContainer _documentContainer;
     private ElementMeasureRule _measurementRule;
     private DimensionTypesRepository _dimensionTypeProvider;
     private View _view;
 
     public SingleElementMeasurerGeneric
     (
-      DocumentContainer docH,
+      DocumentContainer documentContainer,
       ElementMeasureRule rule, 
       DimensionTypesRepository dimensionTypeProvider,
       View view
     )
     {
-      _docH = docH;
+      _documentContainer = documentContainer;
       _measurementRule = rule;
       _dimensionTypeProvider = dimensionTypeProvider;
       _view = view;
@@ -44,11 +44,11 @@ namespace BralaRel.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         // view is wrapped so it is used.
         if (!(_view is null))
         {
-          elementMeasurer = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+          elementMeasurer = new ElementMeasurerGeneric(_documentContainer.UiDoc, new QuickProvider<View>(_view));
         }
         else
         {
-          elementMeasurer = new ElementMeasurerGeneric(_docH.UiDoc);
+          elementMeasurer = new ElementMeasurerGeneric(_documentContainer.UiDoc);
         }
         // The dimension type is resolved through the repository by the rule's type id on every
         // call.
