@@ -1053,15 +1053,15 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
                             // Tabs with these tags, and tabs without providers, keep their names.
                             if (child?.RuleParamProvider != null && child.TAG != "DetailsOnHorElements" && child.TAG != "VerHoleElements" && child.TAG != "DetailsOnStud" && child.TAG != "AdditionalDetails" && child.TAG != "HorAdditionalElements")
                             {
-                                foreach (IRuleParameterExtendedProvider pr in child.RuleParamProvider)
+                                foreach (IRuleParameterExtendedProvider provider in child.RuleParamProvider)
                                 {
                                     // Providers tagged CustomDisplayName keep their name and are
                                     // also left out of the nested pass.
-                                    if (pr.TAG == "CustomDisplayName")
+                                    if (provider.TAG == "CustomDisplayName")
                                     {
                                         continue;
                                     }
-                                    switch (pr.TAG)
+                                    switch (provider.TAG)
                                     {
                                         // These providers keep their own name. Unlike
                                         // CustomDisplayName, they still reach the nested pass
@@ -1071,20 +1071,20 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
                                         case "JoinedTrimmerCustomType":
                                             break;
                                         default:
-                                            string ddf1 = GetTabName(Ct, pr.TAG, pr.GroupName, pr.StudsType, mt);
-                                            switch (pr)
+                                            string tabName = GetTabName(Ct, provider.TAG, provider.GroupName, provider.StudsType, mt);
+                                            switch (provider)
                                             {
                                                 // The first matching pattern wins. Nogging providers
                                                 // get a Roman-number suffix from their Index, and
                                                 // nogging blocks get the suffix from GetIndexString.
                                                 case NoggingInfoVM noginfo:
-                                                    pr.DisplayName = ddf1 + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noginfo.Index);
+                                                    provider.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noginfo.Index);
                                                     break;
                                                 case NoggingBlockVm noginfo:
-                                                    pr.DisplayName = ddf1 + noginfo.GetIndexString();
+                                                    provider.DisplayName = tabName + noginfo.GetIndexString();
                                                     break;
                                                 default:
-                                                    pr.DisplayName = ddf1;
+                                                    provider.DisplayName = tabName;
                                                     break;
                                             }
                                             break;
@@ -1093,46 +1093,46 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
                                     // Only double-tab opening providers get their nested providers
                                     // renamed. Each child collection sits in the ValueObject of
                                     // one of their RuleParameters.
-                                    switch (pr)
+                                    switch (provider)
                                     {
-                                        case DoubleTabOpeningRuleParameterProviderBase dtopb:
+                                        case DoubleTabOpeningRuleParameterProviderBase doubleTabProvider:
 
                                             try
                                             {
                                                 // One try covers all children of this provider, so a
                                                 // failure stops the renaming of the rest of them.
                                                 // Null children are skipped.
-                                                foreach (RuleParameterExtended child_ in dtopb.RuleParameters)
+                                                foreach (RuleParameterExtended ruleParameter in doubleTabProvider.RuleParameters)
                                                 {
-                                                    if (child_.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> _children)
+                                                    if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> nestedProviders)
                                                     {
-                                                        foreach (IRuleParameterExtendedProvider suc in _children)
+                                                        foreach (IRuleParameterExtendedProvider nestedProvider in nestedProviders)
                                                         {
 
-                                                            if (suc == null)
+                                                            if (nestedProvider == null)
                                                             {
                                                                 continue;
                                                             }
                                                             // The nested pass skips CustomHeaderSill and
                                                             // CustomDisplayName. It does rename the two Joined
                                                             // tags that the outer pass leaves alone.
-                                                            if (suc.TAG == "CustomHeaderSill" ||  suc.TAG == "CustomDisplayName")
+                                                            if (nestedProvider.TAG == "CustomHeaderSill" ||  nestedProvider.TAG == "CustomDisplayName")
                                                             {
                                                                 continue;
                                                             }
-                                                            string ddf11 = GetTabName(Ct, suc.TAG, suc.GroupName, suc.StudsType, mt);
-                                                            switch (suc)
+                                                            string nestedTabName = GetTabName(Ct, nestedProvider.TAG, nestedProvider.GroupName, nestedProvider.StudsType, mt);
+                                                            switch (nestedProvider)
                                                             {
                                                                 case NoggingInfoVM noginfo:
 
-                                                                    suc.DisplayName = ddf11 +
+                                                                    nestedProvider.DisplayName = nestedTabName +
                                                                                      NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noginfo.Index);
                                                                     break;
                                                                 case NoggingBlockVm noginfo:
-                                                                    suc.DisplayName = ddf11 + noginfo.GetIndexString();
+                                                                    nestedProvider.DisplayName = nestedTabName + noginfo.GetIndexString();
                                                                     break;
                                                                 default:
-                                                                    suc.DisplayName = ddf11;
+                                                                    nestedProvider.DisplayName = nestedTabName;
                                                                     break;
                                                             }
 
@@ -1182,7 +1182,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
                 if (st != StudType.INVALID)
                 {
 
-                    string res = (StudTypeUtilities.GetEnumName(st, ct, mt, tabTag));
+                    string res = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
                     if (!string.IsNullOrWhiteSpace(res))
                     {
                         return res;
