@@ -54,7 +54,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Library {
     /// <summary>
     /// Adding item in ObservableCollection and it in DataGrid
     /// </summary>
-    private void AddSelectItem(object a) {
+    private void AddSelectItem(object parameter) {
       var emptyDetailInfo = new MultiSelectItemWithBrowseCommandModel() { Item = "", DisplayName = "", DisplayColumnCaption = Ac.Mui.Localization.GetString("globalCaptionCompanyCatalogName"), SelectColumnCaption = Ac.Mui.Localization.GetString("buttonBrowse")};
       Items.Add(emptyDetailInfo);
     }
@@ -62,7 +62,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Library {
     /// <summary>
     /// Remove get item from ObservableCollection and remove it from DataGrid
     /// </summary>
-    private void RemoveSelectItem(object a) {
+    private void RemoveSelectItem(object parameter) {
       // Repeats the one-row minimum in case the command is executed without checking CanExecute
       // first.
       if (Items.Count > 1) {

@@ -23,13 +23,13 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Utils
             configDirectoryPath = configDirectoryPath ??
                                  ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsA23.SpecialFolderForUserSpecificFiles", "");
             var defaultPath = GetPathToCommonToolFolderNotChanging();
-            var configureViewModel = new ConfigurePathsShower()
+            var dockSettings = new ConfigurePathsShower()
                 .SetRepositoryDirectory(configDirectoryPath)
                 .SetInitialPersonalPath(defaultPath)
                 .CreateDockSettingsProvider()
                 .Load();
-            // True when the loaded provider holds at least one configuration.
-            return configureViewModel.Configs.Count > 0;
+            // True when the loaded settings hold at least one configuration.
+            return dockSettings.Configs.Count > 0;
         }
 
         public static bool ConfigurePath(string formTitle,

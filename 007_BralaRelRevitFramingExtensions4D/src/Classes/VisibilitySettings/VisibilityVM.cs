@@ -16,7 +16,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.VisibilitySettings
 
         private bool _side = true;
 
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeomentryFrontReadOnly = true;
 
         public VisibilityVM()
         {
@@ -98,11 +98,11 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.VisibilitySettings
         {
             get
             { 
-                return _isMainGeomentryFrontEnabled;
+                return _isMainGeomentryFrontReadOnly;
             }
             set 
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 this.OnPropertyChanged("IsMainGeomentryFrontReadOnly");
             }
         }

@@ -19,8 +19,8 @@ namespace BralaRel.Revit.FramingExtensions4D.Classes.Framing.Nogging
         /// The stud kind defaults to StudType.INVALID when the caller gives none.
         /// </summary>
         public ElementToSplitInfo(Line segmentLine, string segmentUid, FamilyInstance segmentBeam,
-            double gap,StudType typeOStud = StudType.INVALID, ItemInJoinVm item=null) :
-            base(segmentLine, segmentUid, segmentBeam, typeOStud)
+            double gap,StudType studType = StudType.INVALID, ItemInJoinVm item=null) :
+            base(segmentLine, segmentUid, segmentBeam, studType)
         {
             CustomItemRepresentingBeam = item;
             Gap = gap;
