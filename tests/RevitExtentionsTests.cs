@@ -23,7 +23,7 @@ public class RevitExtentionsTests
         Console.SetOut(output);
         try
         {
-            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", messages));
+            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
         }
         finally
         {

@@ -14,11 +14,10 @@ namespace BralaRel.SmartBrowser.Mui
         [MethodImpl(MethodImplOptions.NoInlining)] // Ensure it's never in-lined
         public static string GetString(string mlCode, string defaultValue = "")
         {
-            var result = Ac.Mui.Localization.GetString
+            return Ac.Mui.Localization.GetString
                 (
-                System.Reflection.Assembly.GetExecutingAssembly(),
+                Assembly.GetExecutingAssembly(),
                 mlCode, defaultValue);
-            return result;
         }
         public static void SetControlsText(Control container)
         {

@@ -8,9 +8,7 @@ namespace BralaRel.Revit.Extentions.Forms
 	{
 		public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
 		{
-			IList<FailureResolutionType> list = new List<FailureResolutionType>();
 			IList<FailureMessageAccessor> failureMessages = failuresAccessor.GetFailureMessages();
-			string transactionName = failuresAccessor.GetTransactionName();
 			foreach (FailureMessageAccessor item in failureMessages)
 			{
 				// After three attempted resolutions on any one message, give up and roll back

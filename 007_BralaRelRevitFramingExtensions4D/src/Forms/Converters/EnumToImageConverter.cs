@@ -26,7 +26,7 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms.Converters
             else if (value is AcKeyValue)
             {
                 AcKeyValue cur = value as AcKeyValue;
-                string valKey = ((AcKeyValue)value).Key.Replace("_", "");
+                string valKey = cur.Key.Replace("_", "");
 
                 List<string> tags = cur.Tag.Split(';').ToList();
 

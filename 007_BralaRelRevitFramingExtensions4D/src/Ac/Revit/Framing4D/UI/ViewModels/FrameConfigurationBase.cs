@@ -77,11 +77,11 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
         }
 
         /// <summary>
-        /// The "none" entry uses guid "-1", type NONE and material value 0.
+        /// The "none" entry uses guid "-1", type NONE and an undefined material.
         /// </summary>
         public static FrameConfigurationBase GetNone()
         {
-            return new FrameConfigurationBase(GetNoneString(), "-1", ConfigurationType.NONE, 0);
+            return new FrameConfigurationBase(GetNoneString(), "-1", ConfigurationType.NONE, (int)StructuralMaterialType.Undefined);
         }
 
         public static string GetNoneString()
