@@ -236,7 +236,6 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
             info.Nogging.PreviewResourceImage = frameType + info.Nogging.PreviewResourceImage;
             info.Nogging2.PreviewResourceImage = frameType + info.Nogging2.PreviewResourceImage;
             info.VerticalNogging.PreviewResourceImage = frameType + info.VerticalNogging.PreviewResourceImage;
-            info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
 
             return info;
         }
@@ -308,7 +307,6 @@ namespace BralaRel.Revit.FramingExtensions4D.Forms
             info.Nogging.PreviewResourceImage = frameType + info.Nogging.PreviewResourceImage;
             info.Nogging2.PreviewResourceImage = frameType + info.Nogging2.PreviewResourceImage;
             info.VerticalNogging.PreviewResourceImage = frameType + info.VerticalNogging.PreviewResourceImage;
-            info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
 
             return info;
         }

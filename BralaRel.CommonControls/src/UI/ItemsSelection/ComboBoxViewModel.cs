@@ -12,7 +12,7 @@ namespace BralaRel.CommonControls.UI.ItemsSelection
     public class ComboBoxViewModel<T> : ViewModelBaseWithUIValidation
     {
         private ObservableCollection<DisplayModel<T>> _availableItems = new ObservableCollection<DisplayModel<T>>();
-        private DisplayModel<T> _selectItem;
+        private DisplayModel<T> _selectedItem;
 
         public ComboBoxViewModel(List<DisplayModel<T>> availableItems, DisplayModel<T> selectedItem)
         {
@@ -26,8 +26,8 @@ namespace BralaRel.CommonControls.UI.ItemsSelection
 
         public DisplayModel<T> SelectedItem
         {
-            get => _selectItem;
-            set => SetProperty(ref _selectItem, value);
+            get => _selectedItem;
+            set => SetProperty(ref _selectedItem, value);
         }
 
         public ObservableCollection<DisplayModel<T>> AvailableItems
